@@ -25,9 +25,9 @@ namespace DcnApiDemonstrator
             // notification can reach this form while its API objects and grid are being shut down
             // or after they are set to null.
             configApi.AuthorizationChange -= this.OnApiAuthorizationChange;
-            // The same AuthorizationChange event carries two handlers, and each has to be removed
-            // separately; removing one leaves the other attached.
-            configApi.AuthorizationChange -= this.OnControlApiAuthorizationChange;
+            // The control API's AuthorizationChange carries its own handler, which is removed from
+            // the control API it was attached to.
+            controlApi.AuthorizationChange -= this.OnControlApiAuthorizationChange;
 
             // remove control event handler
            
@@ -41,6 +41,7 @@ namespace DcnApiDemonstrator
             configApi.MeetingApi.MeetingStore -= this.OnMeetingStore;
             configApi.MeetingApi.MeetingUpdate -= this.onMeetingUpdate;
             configApi.MeetingApi.SessionUpdate -= this.onSessionUpdate;
+            configApi.MeetingApi.SortPositionChanged -= this.OnSessionOrderUpdate;
             // MeetingGroupStore and MeetingGroupUpdate are detached again further down with
             // differently named handlers; both sets are removed because either could have been
             // attached.
@@ -56,6 +57,7 @@ namespace DcnApiDemonstrator
             controlApi.DiscussionApi.RespondListUpdated -= this.OnRespondListUpdated;
             controlApi.DiscussionApi.GroupSpeechTimeUpdated -= this.OnGroupSpeechTimeUpdated;
             controlApi.DiscussionApi.DiscussionSettingsUpdate -= this.OnDiscussionSettingsUpdate;
+            controlApi.DiscussionApi.ParticipantTimeLeftUpdated -= this.OnParticipantTimeLeftUpdated;
 
             // remove config event handler
             configApi.DelegateApi.DelegateDeletion -= this.OnDelegateDeletion;
@@ -97,7 +99,7 @@ namespace DcnApiDemonstrator
             configApi.SeatDataApi.SeatUpdate -= this.onSeatUpdate;
 
             controlApi.MeetingApi.AttendanceStart -= this.onAttendanceStart;
-            controlApi.MeetingApi.AttendanceStart -= this.onAttendanceStop;
+            controlApi.MeetingApi.AttendanceStop -= this.onAttendanceStop;
 
             // Terminate is called only once initialization has completed, so closing a form whose
             // connection never came up does not try to stop threads or disconnect from a server.

@@ -660,6 +660,7 @@ namespace DcnApiDemonstrator
                         // The volume is logged as the raw integer from the API, without any
                         // scaling.
                         LogFeedback(strMethodExecuted + " Master Volume" + Properties.Resources.Comma + systemMasterVolume.ToString());
+                        txtMasterVolume.Text = systemMasterVolume.ToString();
                     }
                     else
                     {
@@ -727,6 +728,7 @@ namespace DcnApiDemonstrator
                     {
                         LogFeedback(strMethodExecuted + apiErrorString + apiError.ToString());
                         LogFeedback(strMethodExecuted + " Master Mute" + Properties.Resources.Comma + systemMasterMute.ToString());
+                        chkMasterMute.Checked = systemMasterMute;
                     }
                     else
                     {

@@ -72,7 +72,7 @@ namespace DcnApiDemonstrator
                 // The field is reset before the call. The controls are changed only on API_DONE,
                 // so on any other status the form keeps its previous values.
                 discussionSettingsValue = new DISCUSSION_INFO();
-                status = controlApi.DiscussionApi.RetrieveDiscussionSettings(out discussionSettingsValue);
+                status = controlApi.DiscussionApi.RetrieveDiscussionSettings(ref discussionSettingsValue);
                 if (status == API_ERROR.API_DONE)
                 {
                     SetDiscussionSettings(discussionSettingsValue);
