@@ -50,18 +50,21 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// Adds a sheet whose first row holds the given column names.
+        /// Adds a sheet whose first row holds the given column names and writes the file.
         /// </summary>
         public void CreateTable(string table, IList<string> names, IList<bool> numeric)
         {
             string sheetName = SheetName(table);
-            if (workbook == null)
-            {
-                workbook = newFileIsXls ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
-            }
             if (FindSheet(sheetName) != null)
             {
                 throw new InvalidOperationException(string.Format("Table '{0}' already exists.", sheetName));
+            }
+
+            bool newWorkbook = workbook == null;
+            bool changedBefore = changed;
+            if (newWorkbook)
+            {
+                workbook = newFileIsXls ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
             }
 
             ISheet sheet = workbook.CreateSheet(sheetName);
@@ -73,7 +76,29 @@ namespace System.Data.OleDb
                 types[names[i]] = numeric[i];
             }
             declaredNumeric[sheetName] = types;
+
+            // The file is written now, as the providers create it here, so that a path that
+            // cannot be written fails on this statement rather than on Close. A failed statement
+            // leaves no sheet behind.
             changed = true;
+            try
+            {
+                Save();
+            }
+            catch
+            {
+                declaredNumeric.Remove(sheetName);
+                if (newWorkbook)
+                {
+                    workbook = null;
+                }
+                else
+                {
+                    workbook.RemoveSheetAt(workbook.GetSheetIndex(sheet));
+                }
+                changed = changedBefore;
+                throw;
+            }
         }
 
         /// <summary>
