@@ -32,9 +32,15 @@ namespace Bosch.Dcn.Ecpc.Client.Api.Logic
             get { return ConferenceSystem.Instance; }
         }
 
+        /// <summary>
+        /// Raises an event of this part to the API's client, while it is connected.
+        /// </summary>
         protected void Raise(Delegate handler, EventArgs args)
         {
-            Notifier.Raise(handler, this, args);
+            if (Api.IsAvailable)
+            {
+                Notifier.Raise(handler, this, args);
+            }
         }
 
         protected static bool AllKnown<T>(IDictionary<int, T> items, int[] ids)
