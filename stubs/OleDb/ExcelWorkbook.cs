@@ -13,61 +13,44 @@ namespace System.Data.OleDb
 {
     /// <summary>
     /// The workbook behind an open OleDbConnection: each sheet is a table whose first row holds
-    /// the column names. Changes are kept in memory and written to the file by Save().
+    /// the column names. Each statement that changes it writes the file, as the providers do.
     /// </summary>
     internal sealed class ExcelWorkbook
     {
         private readonly string path;
-        private readonly bool newFileIsXls;
+        private readonly bool jet;
         private readonly Dictionary<string, Dictionary<string, bool>> declaredNumeric =
             new Dictionary<string, Dictionary<string, bool>>(StringComparer.OrdinalIgnoreCase);
         private IWorkbook workbook;
-        private bool changed;
 
-        private ExcelWorkbook(string path, bool newFileIsXls, IWorkbook workbook)
+        /// <summary>
+        /// Reads the file if it exists (its format is taken from its content). A new file is
+        /// .xls (Jet) or .xlsx (ACE).
+        /// </summary>
+        public ExcelWorkbook(string path, bool jet)
         {
             this.path = path;
-            this.newFileIsXls = newFileIsXls;
-            this.workbook = workbook;
-        }
-
-        /// <summary>
-        /// Reads the file if it exists (its format is taken from its content). A new file is .xls
-        /// (HSSF) or .xlsx (XSSF) by its extension, else by the provider (Jet: .xls, ACE: .xlsx).
-        /// </summary>
-        public static ExcelWorkbook Open(string path, bool jetProvider)
-        {
-            string extension = Path.GetExtension(path).ToLowerInvariant();
-            bool newFileIsXls = extension == ".xls" || (extension != ".xlsx" && extension != ".xlsm" && jetProvider);
-
-            IWorkbook existing = null;
+            this.jet = jet;
             if (File.Exists(path))
             {
-                // Read into memory so the file is not held open between Open and Close.
-                existing = WorkbookFactory.Create(new MemoryStream(File.ReadAllBytes(path)));
+                // Read into memory so the file is not held open between statements.
+                workbook = WorkbookFactory.Create(new MemoryStream(File.ReadAllBytes(path)));
             }
-            return new ExcelWorkbook(path, newFileIsXls, existing);
         }
 
         /// <summary>
-        /// Adds a sheet whose first row holds the given column names and writes the file.
+        /// Adds a sheet whose first row holds the given column names.
         /// </summary>
         public void CreateTable(string table, IList<string> names, IList<bool> numeric)
         {
             string sheetName = SheetName(table);
-            if (FindSheet(sheetName) != null)
+            IWorkbook target = workbook ?? (jet ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook());
+            if (target.GetSheet(sheetName) != null)
             {
                 throw new InvalidOperationException(string.Format("Table '{0}' already exists.", sheetName));
             }
 
-            bool newWorkbook = workbook == null;
-            bool changedBefore = changed;
-            if (newWorkbook)
-            {
-                workbook = newFileIsXls ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
-            }
-
-            ISheet sheet = workbook.CreateSheet(sheetName);
+            ISheet sheet = target.CreateSheet(sheetName);
             IRow header = sheet.CreateRow(0);
             Dictionary<string, bool> types = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < names.Count; i++)
@@ -75,94 +58,60 @@ namespace System.Data.OleDb
                 header.CreateCell(i).SetCellValue(names[i]);
                 types[names[i]] = numeric[i];
             }
+            Save(target, () => target.RemoveSheetAt(target.GetSheetIndex(sheet)));
+            workbook = target;
             declaredNumeric[sheetName] = types;
-
-            // The file is written now, as the providers create it here, so that a path that
-            // cannot be written fails on this statement rather than on Close. A failed statement
-            // leaves no sheet behind.
-            changed = true;
-            try
-            {
-                Save();
-            }
-            catch
-            {
-                declaredNumeric.Remove(sheetName);
-                if (newWorkbook)
-                {
-                    workbook = null;
-                }
-                else
-                {
-                    workbook.RemoveSheetAt(workbook.GetSheetIndex(sheet));
-                }
-                changed = changedBefore;
-                throw;
-            }
         }
 
         /// <summary>
         /// Appends a row below the last used row, each value under the header cell of its column.
+        /// Columns of a sheet not created on this connection take numbers for all but strings.
         /// </summary>
         public void Insert(string table, IList<string> names, IList<object> values)
         {
             ISheet sheet = GetSheet(table);
-            IRow header = sheet.GetRow(0);
             Dictionary<string, bool> types;
             declaredNumeric.TryGetValue(sheet.SheetName, out types);
 
             int[] columns = new int[names.Count];
+            object[] cells = new object[names.Count];
             for (int i = 0; i < names.Count; i++)
             {
-                columns[i] = FindColumn(header, names[i]);
+                columns[i] = FindColumn(sheet.GetRow(0), names[i]);
                 if (columns[i] < 0)
                 {
                     throw new InvalidOperationException(string.Format("The INSERT INTO statement contains the following unknown field name: '{0}'.", names[i]));
+                }
+
+                bool numeric;
+                if (types == null || !types.TryGetValue(names[i], out numeric))
+                {
+                    numeric = !(values[i] is string);
+                }
+                string text = Convert.ToString(values[i], CultureInfo.InvariantCulture);
+                if (numeric && text.Trim().Length > 0)
+                {
+                    cells[i] = Convert.ToDouble(values[i], CultureInfo.InvariantCulture);
+                }
+                else if (!numeric && text.Length > 0)
+                {
+                    cells[i] = text;
                 }
             }
 
             IRow row = sheet.CreateRow(sheet.LastRowNum + 1);
             for (int i = 0; i < names.Count; i++)
             {
-                object value = values[i];
-                if (value == null || value == DBNull.Value)
+                if (cells[i] is double)
                 {
-                    continue;
+                    row.CreateCell(columns[i]).SetCellValue((double)cells[i]);
                 }
-
-                bool numeric;
-                if (types == null || !types.TryGetValue(names[i], out numeric))
+                else if (cells[i] != null)
                 {
-                    numeric = IsNumber(value);
-                }
-
-                if (numeric)
-                {
-                    if (value is string && ((string)value).Trim().Length == 0)
-                    {
-                        continue;
-                    }
-                    double number;
-                    try
-                    {
-                        number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
-                    }
-                    catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
-                    {
-                        throw new InvalidOperationException("Data type mismatch in criteria expression.", e);
-                    }
-                    row.CreateCell(columns[i]).SetCellValue(number);
-                }
-                else
-                {
-                    string text = Convert.ToString(value, CultureInfo.InvariantCulture);
-                    if (text.Length > 0)
-                    {
-                        row.CreateCell(columns[i]).SetCellValue(text);
-                    }
+                    row.CreateCell(columns[i]).SetCellValue((string)cells[i]);
                 }
             }
-            changed = true;
+            Save(workbook, () => sheet.RemoveRow(row));
         }
 
         /// <summary>
@@ -173,97 +122,80 @@ namespace System.Data.OleDb
         public DataTable Select(string table)
         {
             ISheet sheet = GetSheet(table);
-
             int width = 0;
             for (int r = 0; r <= sheet.LastRowNum; r++)
             {
-                IRow row = sheet.GetRow(r);
-                if (row != null)
-                {
-                    width = Math.Max(width, (int)row.LastCellNum);
-                }
+                width = Math.Max(width, sheet.GetRow(r) == null ? 0 : (int)sheet.GetRow(r).LastCellNum);
             }
 
             List<object[]> rows = new List<object[]>();
-            for (int r = 1; r <= sheet.LastRowNum; r++)
+            for (int r = 0; r <= sheet.LastRowNum; r++)
             {
-                IRow row = sheet.GetRow(r);
                 object[] values = new object[width];
                 for (int c = 0; c < width; c++)
                 {
-                    values[c] = ReadCell(row != null ? row.GetCell(c) : null);
+                    values[c] = ReadCell(sheet.GetRow(r) == null ? null : sheet.GetRow(r).GetCell(c));
                 }
                 rows.Add(values);
             }
 
-            DataTable result = new DataTable(sheet.SheetName + "$");
-            IRow header = sheet.GetRow(0);
+            DataTable result = new DataTable();
             for (int c = 0; c < width; c++)
             {
-                object title = ReadCell(header != null ? header.GetCell(c) : null);
-                string name = title == DBNull.Value ? string.Empty : Convert.ToString(title, CultureInfo.InvariantCulture).Trim();
+                string name = Convert.ToString(rows[0][c], CultureInfo.InvariantCulture).Trim();
                 if (name.Length == 0 || result.Columns.Contains(name))
                 {
                     name = "F" + (c + 1).ToString(CultureInfo.InvariantCulture);
                 }
-                result.Columns.Add(name, ColumnType(rows, c));
-            }
-
-            foreach (object[] values in rows)
-            {
-                for (int c = 0; c < width; c++)
+                Type type = null;
+                for (int r = 1; r < rows.Count; r++)
                 {
-                    if (values[c] != DBNull.Value && result.Columns[c].DataType == typeof(string))
+                    if (rows[r][c] != DBNull.Value)
                     {
-                        values[c] = Convert.ToString(values[c], CultureInfo.InvariantCulture);
+                        type = type == null || type == rows[r][c].GetType() ? rows[r][c].GetType() : typeof(string);
                     }
                 }
-                result.Rows.Add(values);
+                result.Columns.Add(name, type ?? typeof(string));
+            }
+            for (int r = 1; r < rows.Count; r++)
+            {
+                DataRow row = result.NewRow();
+                for (int c = 0; c < width; c++)
+                {
+                    bool text = rows[r][c] != DBNull.Value && result.Columns[c].DataType == typeof(string);
+                    row[c] = text ? Convert.ToString(rows[r][c], CultureInfo.InvariantCulture) : rows[r][c];
+                }
+                result.Rows.Add(row);
             }
             return result;
         }
 
-        /// <summary>
-        /// Writes the workbook to its file if anything was changed.
-        /// </summary>
-        public void Save()
+        // Writes the workbook to the file; if that fails, undoes the statement's change.
+        private void Save(IWorkbook target, Action undo)
         {
-            if (!changed || workbook == null)
+            try
             {
-                return;
+                using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write))
+                {
+                    target.Write(stream);
+                }
             }
-            using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write))
+            catch
             {
-                workbook.Write(stream);
+                undo();
+                throw;
             }
-            changed = false;
         }
 
         // "[Delegates$]" and "[Delegates]" both name the sheet "Delegates".
         private static string SheetName(string table)
         {
-            string name = table.Trim().Trim('\'');
-            return name.EndsWith("$", StringComparison.Ordinal) ? name.Substring(0, name.Length - 1) : name;
-        }
-
-        private ISheet FindSheet(string sheetName)
-        {
-            if (workbook != null)
-            {
-                for (int i = 0; i < workbook.NumberOfSheets; i++)
-                {
-                    if (string.Equals(workbook.GetSheetName(i), sheetName, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return workbook.GetSheetAt(i);
-                    }
-                }
-            }
-            return null;
+            return table.EndsWith("$", StringComparison.Ordinal) ? table.Substring(0, table.Length - 1) : table;
         }
 
         private ISheet GetSheet(string table)
         {
-            ISheet sheet = FindSheet(SheetName(table));
+            ISheet sheet = workbook == null ? null : workbook.GetSheet(SheetName(table));
             if (sheet == null)
             {
                 throw new InvalidOperationException(string.Format("Could not find the object '{0}'. Make sure the object exists and that you spell its name and the path name correctly.", table));
@@ -273,89 +205,30 @@ namespace System.Data.OleDb
 
         private static int FindColumn(IRow header, string name)
         {
-            if (header != null)
+            for (int c = 0; header != null && c < header.LastCellNum; c++)
             {
-                foreach (ICell cell in header.Cells)
+                if (string.Equals(Convert.ToString(ReadCell(header.GetCell(c)), CultureInfo.InvariantCulture).Trim(), name, StringComparison.OrdinalIgnoreCase))
                 {
-                    object title = ReadCell(cell);
-                    if (title != DBNull.Value
-                        && string.Equals(Convert.ToString(title, CultureInfo.InvariantCulture).Trim(), name, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return cell.ColumnIndex;
-                    }
+                    return c;
                 }
             }
             return -1;
         }
 
-        private static bool IsNumber(object value)
-        {
-            switch (Type.GetTypeCode(value.GetType()))
-            {
-                case TypeCode.Byte:
-                case TypeCode.SByte:
-                case TypeCode.Int16:
-                case TypeCode.UInt16:
-                case TypeCode.Int32:
-                case TypeCode.UInt32:
-                case TypeCode.Int64:
-                case TypeCode.UInt64:
-                case TypeCode.Single:
-                case TypeCode.Double:
-                case TypeCode.Decimal:
-                    return true;
-                default:
-                    return false;
-            }
-        }
-
         private static object ReadCell(ICell cell)
         {
-            if (cell == null)
-            {
-                return DBNull.Value;
-            }
-
-            CellType type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            CellType type = cell == null ? CellType.Blank : cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
             switch (type)
             {
                 case CellType.Numeric:
-                    if (DateUtil.IsCellDateFormatted(cell))
-                    {
-                        return (object)cell.DateCellValue ?? DBNull.Value;
-                    }
                     return cell.NumericCellValue;
                 case CellType.String:
-                    string text = cell.StringCellValue;
-                    return string.IsNullOrEmpty(text) ? (object)DBNull.Value : text;
+                    return cell.StringCellValue.Length == 0 ? (object)DBNull.Value : cell.StringCellValue;
                 case CellType.Boolean:
                     return cell.BooleanCellValue;
                 default:
                     return DBNull.Value;
             }
-        }
-
-        // One kind of value in the column gives that type; none or several give string.
-        private static Type ColumnType(List<object[]> rows, int column)
-        {
-            Type found = null;
-            foreach (object[] values in rows)
-            {
-                object value = values[column];
-                if (value == DBNull.Value)
-                {
-                    continue;
-                }
-                if (found == null)
-                {
-                    found = value.GetType();
-                }
-                else if (found != value.GetType())
-                {
-                    return typeof(string);
-                }
-            }
-            return found ?? typeof(string);
         }
     }
 }

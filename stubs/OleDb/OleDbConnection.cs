@@ -2,7 +2,6 @@
 // compiled only into builds that are not for Windows, where Mono has no OLE DB. The workbook is
 // read and written through NPOI. Only the members and SQL statements the form uses are provided.
 using System;
-using System.Data;
 using System.Data.Common;
 
 namespace System.Data.OleDb
@@ -12,15 +11,14 @@ namespace System.Data.OleDb
     /// </summary>
     public sealed class OleDbConnection : IDisposable
     {
-        private readonly string connectionString;
-        private ExcelWorkbook workbook;
+        private readonly DbConnectionStringBuilder settings = new DbConnectionStringBuilder();
 
         /// <summary>
         /// Creates a closed connection for the given OLE DB connection string.
         /// </summary>
         public OleDbConnection(string connectionString)
         {
-            this.connectionString = connectionString;
+            settings.ConnectionString = connectionString;
         }
 
         /// <summary>
@@ -28,65 +26,36 @@ namespace System.Data.OleDb
         /// </summary>
         public ConnectionState State
         {
-            get { return workbook != null ? ConnectionState.Open : ConnectionState.Closed; }
+            get { return Workbook != null ? ConnectionState.Open : ConnectionState.Closed; }
         }
 
-        internal ExcelWorkbook Workbook
-        {
-            get { return workbook; }
-        }
+        internal ExcelWorkbook Workbook { get; private set; }
 
         /// <summary>
         /// Reads the workbook if the file exists; a missing file is created by CREATE TABLE.
         /// </summary>
         public void Open()
         {
-            if (workbook != null)
-            {
-                throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
-            }
-
-            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
-            builder.ConnectionString = connectionString;
-
-            string provider = GetValue(builder, "Provider");
-            string dataSource = GetValue(builder, "Data Source");
-            string extendedProperties = GetValue(builder, "Extended Properties");
-
-            if (!provider.StartsWith("Microsoft.Jet.OLEDB.", StringComparison.OrdinalIgnoreCase)
-                && !provider.StartsWith("Microsoft.ACE.OLEDB.", StringComparison.OrdinalIgnoreCase))
+            string provider = Setting("Provider");
+            bool jet = provider.StartsWith("Microsoft.Jet.OLEDB.", StringComparison.OrdinalIgnoreCase);
+            if (!jet && !provider.StartsWith("Microsoft.ACE.OLEDB.", StringComparison.OrdinalIgnoreCase))
             {
                 throw new InvalidOperationException(string.Format("The '{0}' provider is not registered on the local machine.", provider));
             }
-            if (dataSource.Length == 0)
+            // The first row of a sheet always holds the column names (HDR=Yes, the default).
+            if (Setting("Extended Properties").Replace(" ", string.Empty).IndexOf("HDR=No", StringComparison.OrdinalIgnoreCase) >= 0)
             {
-                throw new InvalidOperationException("The connection string has no Data Source.");
+                throw new NotSupportedException("Only HDR=Yes is supported.");
             }
-            if (!ReadsHeaderRow(extendedProperties))
-            {
-                throw new NotSupportedException("Only HDR=Yes is supported: the first row of a sheet holds the column names.");
-            }
-
-            bool jet = provider.StartsWith("Microsoft.Jet.OLEDB.", StringComparison.OrdinalIgnoreCase);
-            workbook = ExcelWorkbook.Open(dataSource, jet);
+            Workbook = new ExcelWorkbook(Setting("Data Source"), jet);
         }
 
         /// <summary>
-        /// Writes any changes to the workbook file and closes the connection.
+        /// Closes the connection; every statement has written the file already.
         /// </summary>
         public void Close()
         {
-            if (workbook != null)
-            {
-                try
-                {
-                    workbook.Save();
-                }
-                finally
-                {
-                    workbook = null;
-                }
-            }
+            Workbook = null;
         }
 
         /// <summary>
@@ -97,24 +66,11 @@ namespace System.Data.OleDb
             Close();
         }
 
-        private static string GetValue(DbConnectionStringBuilder builder, string key)
+        private string Setting(string key)
         {
             object value;
-            return builder.TryGetValue(key, out value) && value != null ? value.ToString().Trim() : string.Empty;
-        }
-
-        // The Excel providers take HDR=Yes when HDR is not given.
-        private static bool ReadsHeaderRow(string extendedProperties)
-        {
-            foreach (string part in extendedProperties.Split(';'))
-            {
-                string[] pair = part.Split(new[] { '=' }, 2);
-                if (pair.Length == 2 && pair[0].Trim().Equals("HDR", StringComparison.OrdinalIgnoreCase))
-                {
-                    return pair[1].Trim().Equals("Yes", StringComparison.OrdinalIgnoreCase);
-                }
-            }
-            return true;
+            settings.TryGetValue(key, out value);
+            return Convert.ToString(value);
         }
     }
 }

@@ -7,13 +7,11 @@ using System.Text.RegularExpressions;
 namespace System.Data.OleDb
 {
     /// <summary>
-    /// Fills a DataSet from "SELECT * FROM [Sheet$]" on an Excel workbook.
+    /// Fills a DataSet from "SELECT * FROM [Sheet$]" on an open Excel workbook connection.
     /// </summary>
-    public sealed class OleDbDataAdapter : IDisposable
+    public sealed class OleDbDataAdapter
     {
-        private static readonly Regex SelectAll = new Regex(
-            @"^\s*SELECT\s+\*\s+FROM\s+(?:\[(?<table>[^\]]+)\]|(?<table>[\w$]+))\s*;?\s*$",
-            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex SelectAll = new Regex(@"^\s*SELECT\s+\*\s+FROM\s+\[(?<table>[^\]]+)\]\s*$", RegexOptions.IgnoreCase);
 
         private readonly string selectCommandText;
         private readonly OleDbConnection connection;
@@ -28,60 +26,24 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// Adds the sheet's rows to the table "Table" of the DataSet and returns how many were
-        /// added. A closed connection is opened for the call and closed again, as DbDataAdapter does.
+        /// Adds the sheet's rows to the DataSet as its table "Table" and returns how many they are.
         /// </summary>
         public int Fill(DataSet dataSet)
         {
-            if (dataSet == null)
-            {
-                throw new ArgumentNullException("dataSet");
-            }
-            if (connection == null)
-            {
-                throw new InvalidOperationException("Fill: SelectCommand.Connection property has not been initialized.");
-            }
-
-            Match match = SelectAll.Match(selectCommandText ?? string.Empty);
+            Match match = SelectAll.Match(selectCommandText);
             if (!match.Success)
             {
                 throw new NotSupportedException("This statement is not supported by the Excel stand-in: " + selectCommandText);
             }
+            if (connection.Workbook == null)
+            {
+                throw new InvalidOperationException("Fill requires an open connection.");
+            }
 
-            bool openedHere = connection.State != ConnectionState.Open;
-            if (openedHere)
-            {
-                connection.Open();
-            }
-            try
-            {
-                DataTable result = connection.Workbook.Select(match.Groups["table"].Value);
-                DataTable target = dataSet.Tables["Table"];
-                if (target == null)
-                {
-                    result.TableName = "Table";
-                    dataSet.Tables.Add(result);
-                }
-                else
-                {
-                    target.Merge(result, false, MissingSchemaAction.Add);
-                }
-                return result.Rows.Count;
-            }
-            finally
-            {
-                if (openedHere)
-                {
-                    connection.Close();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Does nothing; present because OleDbDataAdapter is disposable.
-        /// </summary>
-        public void Dispose()
-        {
+            DataTable result = connection.Workbook.Select(match.Groups["table"].Value);
+            result.TableName = "Table";
+            dataSet.Tables.Add(result);
+            return result.Rows.Count;
         }
     }
 }
