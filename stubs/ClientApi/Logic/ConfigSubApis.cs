@@ -760,7 +760,7 @@ namespace Bosch.Dcn.Ecpc.Client.Api.Logic
                     return Failed;
                 }
 
-                foreach (int id in ids)
+                foreach (int id in ids.Distinct())
                 {
                     System.Sessions[System.Votes[id].Info.SessionId].VoteIds.Remove(id);
                     System.Votes.Remove(id);
