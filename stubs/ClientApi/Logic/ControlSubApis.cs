@@ -405,7 +405,7 @@ namespace Bosch.Dcn.Ecpc.Client.Api.Logic
 
         /// <summary>
         /// Adds a request to speak, or in response mode a request to respond, within the maximum
-        /// number of requests.
+        /// number of requests, for a participant who has not the floor.
         /// </summary>
         public API_ERROR AppendRequestToSpeak(int delegateId, int seatId)
         {
@@ -413,7 +413,7 @@ namespace Bosch.Dcn.Ecpc.Client.Api.Logic
             {
                 List<Participant> requests = ResponseMode ? System.RespondRequests : System.Requests;
                 int maximum = ResponseMode ? System.Settings.MaximumNumberOfRequestToRespond : System.Settings.MaximumNumberOfRequests;
-                if (IndexOf(requests, participant) >= 0 || IndexOf(System.Speakers, participant) >= 0 || requests.Count >= maximum)
+                if (IndexOf(requests, participant) >= 0 || IndexOf(System.Speakers, participant) >= 0 || IndexOf(System.Responders, participant) >= 0 || requests.Count >= maximum)
                 {
                     return Failed;
                 }
