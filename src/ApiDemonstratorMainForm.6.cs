@@ -270,7 +270,8 @@ namespace DcnApiDemonstrator
                             // Unlike the other lists, this line starts with the local date and
                             // time instead of the log header. Successive speaker snapshots can
                             // then be told apart in the feedback box.
-                            sb.Append(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + Properties.Resources.Comma + " ");
+                            DateTime dt = DateTime.Now;
+                            sb.Append(dt.ToShortDateString() + " " + dt.ToShortTimeString() + Properties.Resources.Comma + " ");
                             for (int i = 0; i < entries.Length; i++)
                             {
                                 sb.Append(entries[i].ToString() + ",");

@@ -165,10 +165,9 @@ namespace DcnApiDemonstrator
             {
                 int newVotingId = 0, oldVotingId;
 
-                // Both controlApi and a parseable old id must be present, or the click does
-                // nothing and logs nothing. The copy itself goes through configApi, which this
-                // condition does not check.
-                if (controlApi != null && CheckAndConvertStringValueToInt(txtOldVotingId.Text, out oldVotingId))
+                // Both configApi, which the copy goes through, and a parseable old id must be
+                // present, or the click does nothing and logs nothing.
+                if (configApi != null && CheckAndConvertStringValueToInt(txtOldVotingId.Text, out oldVotingId))
                 {
                     API_ERROR apiError = configApi.VoteApi.CopyVoting(oldVotingId, out newVotingId);
 

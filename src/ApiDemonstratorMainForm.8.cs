@@ -398,9 +398,8 @@ namespace DcnApiDemonstrator
             string apiNameAndInterface = Resources.ControlApiInterface + Resources.Comma + Resources.MeetingApiInterface + Resources.Comma + "InsertCard" + Resources.Comma;
             try
             {
-                // configApi is checked here, but the call goes through controlApi. If controlApi
-                // is null, the resulting exception is logged through the catch.
-                if (configApi != null)
+                // controlApi, which the call goes through, is checked here.
+                if (controlApi != null)
                 {
                     API_ERROR result = (API_ERROR)(-100);
                     if (string.Empty != txtUnitId.Text.Trim() && string.Empty != txtCardCode.Text.Trim())
@@ -582,9 +581,8 @@ namespace DcnApiDemonstrator
         private void LogFeedback(string s)
         {
             DateTime dt = DateTime.Now;
-            // The date and the time come from two separate DateTime.Now reads. Near midnight the
-            // date and the time can therefore come from different days.
-            string stamp = dt.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+            // The date and the time come from the same DateTime.Now read.
+            string stamp = dt.ToShortDateString() + " " + dt.ToShortTimeString();
 
             // This builds the layout: stamp, comma, API label, comma, then the text.
             string msg = stamp + Resources.Comma + Resources.MainForm_textBoxFeedback_ApiText + Resources.Comma;
@@ -594,7 +592,7 @@ namespace DcnApiDemonstrator
         private void LogFeedbackInSameLine(string s)
         {
             DateTime dt = DateTime.Now;
-            string stamp = dt.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+            string stamp = dt.ToShortDateString() + " " + dt.ToShortTimeString();
 
             string msg = stamp + Resources.Comma + Resources.MainForm_textBoxFeedback_ApiText + Resources.Comma;
             // No line break is appended, so the next log call continues on the same line.
@@ -605,7 +603,7 @@ namespace DcnApiDemonstrator
         {
 
             DateTime dt = DateTime.Now;
-            string stamp = dt.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+            string stamp = dt.ToShortDateString() + " " + dt.ToShortTimeString();
 
             // This variant leaves out the API label and puts a space after the stamp's comma.
             string msg = stamp + Resources.Comma + " ";
@@ -616,7 +614,7 @@ namespace DcnApiDemonstrator
         public void LogNotification(string s)
         {
             DateTime dt = DateTime.Now;
-            string stamp = dt.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + Resources.Comma;
+            string stamp = dt.ToShortDateString() + " " + dt.ToShortTimeString() + Resources.Comma;
 
             textBoxNotification.AppendText(stamp + s + "\r\n");
         }

@@ -206,11 +206,11 @@ namespace DcnApiDemonstrator
                     try
                     {
                         // File.Delete does nothing when the file does not exist. An existing
-                        // workbook is removed first so CREATE TABLE starts from a fresh file. Only
-                        // IOException is handled here.
+                        // workbook is removed first so CREATE TABLE starts from a fresh file. A file
+                        // that cannot be deleted is logged and nothing is exported.
                         System.IO.File.Delete(SaveExcelFileDialog.FileName);
                     }
-                    catch (System.IO.IOException executionErr)
+                    catch (Exception executionErr)
                     {                        
                         deleteExistingFileError = true;
                         LogFeedback("Exception occured while deleting existing excel {0} " + executionErr.ToString());
@@ -222,13 +222,12 @@ namespace DcnApiDemonstrator
                         // sheet with HDR=Yes too, so an exported file can be imported again.
                         using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + SaveExcelFileDialog.FileName + @";Extended Properties='Excel 8.0;HDR=Yes'"))
                         {
-                            conn.Open();
-
                             //Create the table schema
                             OleDbCommand cmd = new OleDbCommand(@"CREATE TABLE [Delegates]([Id] integer, [GroupId] integer, [FirstName] string, [MiddleName] string, [LastName] string, [Title] string, [Country] string, [Region] string, [Pincode] string, [DisplayLanguageId] integer, [NativeLanguageId] integer, [SpokenLanguageId] integer, [CardId] integer)", conn);
 
                             try
                             {
+                                conn.Open();
                                 // If an insert throws partway through, the rows already written
                                 // stay in the file.
                                 cmd.ExecuteNonQuery();
