@@ -602,10 +602,9 @@ namespace DcnApiDemonstrator
                 {
                     int meetingId = 0;
                     int newMeetingId = 0;
-                    // Starts at a value 100 below API_SUCCESS, so it can never equal API_SUCCESS.
-                    // The result only becomes a success when CopyMeeting actually runs and reports
-                    // one.
-                    API_ERROR result = API_ERROR.API_SUCCESS - 100;
+                    // Starts at UnknownApiError, so it can never equal API_SUCCESS. The result only
+                    // becomes a success when CopyMeeting actually runs and reports one.
+                    API_ERROR result = UnknownApiError;
                     // The text must be non-empty and convert to an int before the server is asked
                     // to copy the meeting. Otherwise the click does nothing.
                     if (textBoxMeetingIdForSession.Text.Length > 0 && CheckAndConvertStringValueToInt(textBoxMeetingIdForSession.Text, out meetingId))
@@ -696,7 +695,7 @@ namespace DcnApiDemonstrator
                     int meetingId=0;
                     // Starts at a value that differs from API_SUCCESS. The call on the next line
                     // always overwrites it.
-                    API_ERROR result = API_ERROR.API_SUCCESS - 100;
+                    API_ERROR result = UnknownApiError;
                     result = controlApi.MeetingApi.RetrieveActiveMeetingId(ref meetingId);
                     if (result == API_ERROR.API_SUCCESS)
                     {
@@ -733,7 +732,7 @@ namespace DcnApiDemonstrator
                     int sessionId = 0;
                     // Starts at a value that differs from API_SUCCESS. The call on the next line
                     // always overwrites it.
-                    API_ERROR result = API_ERROR.API_SUCCESS - 100;
+                    API_ERROR result = UnknownApiError;
                     result = controlApi.MeetingApi.RetrieveActiveSessionId(ref sessionId);
                     if (result == API_ERROR.API_SUCCESS)
                     {

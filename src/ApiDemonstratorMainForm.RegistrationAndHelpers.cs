@@ -90,10 +90,10 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    // -100 is the starting result before any call is made. In handlers that log
-                    // without checking for input first, it is what appears in the log when no call
-                    // took place.
-                    API_ERROR result = (API_ERROR)(-100);
+                    // UnknownApiError (-100) is the starting result before any call is made. In
+                    // handlers that log without checking for input first, it is what appears in the
+                    // log when no call took place.
+                    API_ERROR result = UnknownApiError;
                     // Only the title box is checked. The meeting id box is converted with
                     // Convert.ToInt32, so an empty or non-numeric id throws, and the catch logs
                     // the exception message.
@@ -127,7 +127,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     if (txtNewSessionTitle.Text.Length != 0)
                     {
                         // The session id box is not checked. If it is empty or not a number, the
@@ -158,7 +158,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     int newMeetingGroupIId = -1;
                     // The new group id comes back through the ref argument. It stays -1 unless the
                     // API writes it, so both lines are logged even when the call fails.
@@ -180,7 +180,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     if (txtMeetingGroupById.Text.Length > 0)
                     {
                         // An update is sent when either the title or the description is non-empty.
@@ -211,7 +211,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     // The seat id is taken from the txtDelegateSessionId box, and the meeting id
                     // from the delegate-retrieval meeting box, which is not checked for emptiness.
                     // An empty or bad meeting id throws and is logged through the catch.
@@ -252,7 +252,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     if (txtDelegateSessionId.Text.Length > 0 && txtDelegateAPIDelegateId.Text.Length > 0)
                     {
                         IDelegateDataApi delegateDataApi = configApi.DelegateApi;
@@ -292,7 +292,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     if (txtDelegateSessionId.Text.Length > 0)
                     {
                         IDelegateDataApi delegateDataApi = configApi.DelegateApi;
@@ -321,7 +321,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     if (txtStationSeatId.Text.Length > 0 && txtStationMicModeType.Text.Length > 0)
                     {
                         ISeatDataApi stationId = configApi.SeatDataApi;
@@ -346,7 +346,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     // Both values start at 0. They are logged only when the call returns
                     // API_NO_ERROR, so values the API may have left untouched are never shown.
                     int cardCode = 0, delegateId = 0;
@@ -371,7 +371,7 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     // Text made only of spaces counts as empty. In that case no call is made and
                     // -100 is logged. Leading or trailing spaces around a number are accepted,
                     // because Convert.ToInt32 trims them.
@@ -401,7 +401,7 @@ namespace DcnApiDemonstrator
                 // controlApi, which the call goes through, is checked here.
                 if (controlApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     if (string.Empty != txtUnitId.Text.Trim() && string.Empty != txtCardCode.Text.Trim())
                     {
                         // Both the unit id and the card code must be non-blank. If either is
@@ -424,7 +424,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     result = controlApi.VoteApi.StartVotingById(votingId);
                     if (result == API_ERROR.API_NO_ERROR)
                     {
@@ -449,7 +449,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     result = controlApi.VoteApi.StopVoting();
                     if (result == API_ERROR.API_NO_ERROR)
                     {
@@ -474,7 +474,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     result = controlApi.VoteApi.HoldVoting();
                     if (result == API_ERROR.API_NO_ERROR)
                     {
@@ -499,7 +499,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = (API_ERROR)(-100);
+                    API_ERROR result = UnknownApiError;
                     // The resume action maps to ContinueVoting on the vote API.
                     result = controlApi.VoteApi.ContinueVoting();
                     if (result == API_ERROR.API_NO_ERROR)
@@ -753,27 +753,27 @@ namespace DcnApiDemonstrator
             this.chkBoxAmbientMicroControl.Checked = discussionSettings.AmbientMicrophone;
             this.chkBoxCancelAllOnChairmanPriority.Checked = discussionSettings.CancelAllSpeakersAndRequests;
 
-            // Only the modes 1 to 6 are written to the box. Any other value leaves the previous
-            // text showing.
+            // Only the six CONTROL_MODE values are written to the box. Any other value leaves the
+            // previous text showing.
             switch (discussionSettings.MicControlMode)
             {
-                case 1:
-                    this.txtBoxMicroControlMode.Text = 1.ToString();
+                case CONTROL_MODE_OPEN:
+                    this.txtBoxMicroControlMode.Text = CONTROL_MODE_OPEN.ToString();
                     break;
-                case 3:
-                    this.txtBoxMicroControlMode.Text = 3.ToString();
+                case CONTROL_MODE_OPERATOR:
+                    this.txtBoxMicroControlMode.Text = CONTROL_MODE_OPERATOR.ToString();
                     break;
-                case 2:
-                    this.txtBoxMicroControlMode.Text = 2.ToString();
+                case CONTROL_MODE_OVERRIDE:
+                    this.txtBoxMicroControlMode.Text = CONTROL_MODE_OVERRIDE.ToString();
                     break;
-                case 6:
-                    this.txtBoxMicroControlMode.Text = 6.ToString();
+                case CONTROL_MODE_PUSHTOTALK:
+                    this.txtBoxMicroControlMode.Text = CONTROL_MODE_PUSHTOTALK.ToString();
                     break;
-                case 4:
-                    this.txtBoxMicroControlMode.Text = 4.ToString();
+                case CONTROL_MODE_RESPONSE:
+                    this.txtBoxMicroControlMode.Text = CONTROL_MODE_RESPONSE.ToString();
                     break;
-                case 5:
-                    this.txtBoxMicroControlMode.Text = 5.ToString();
+                case CONTROL_MODE_VOICE:
+                    this.txtBoxMicroControlMode.Text = CONTROL_MODE_VOICE.ToString();
                     break;
                 default:
                     break;
