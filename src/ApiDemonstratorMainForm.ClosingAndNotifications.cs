@@ -52,7 +52,7 @@ namespace DcnApiDemonstrator
             configApi.DelegateApi.RequestDeletion -= this.onRequestDeletion;
             controlApi.DiscussionApi.SpeakersListUpdated -= this.OnSpeakerListUpdated;
             controlApi.DiscussionApi.RequestToSpeakListUpdated -= this.OnRequestListUpdated;
-            controlApi.DiscussionApi.RequestToRespondListUpdated -= this.OnResposneRequestListUpdated;
+            controlApi.DiscussionApi.RequestToRespondListUpdated -= this.OnResponseRequestListUpdated;
             controlApi.DiscussionApi.NotebookersListUpdated -= this.OnNotebookerListUpdated;
             controlApi.DiscussionApi.RespondListUpdated -= this.OnRespondListUpdated;
             controlApi.DiscussionApi.GroupSpeechTimeUpdated -= this.OnGroupSpeechTimeUpdated;
@@ -90,7 +90,7 @@ namespace DcnApiDemonstrator
 
             // The DCN system events use lower-case names and are removed with the handler names
             // exactly as they are declared.
-            controlApi.DcnSystemApi.masterMuteChange -= this.onMaterMuteChange;
+            controlApi.DcnSystemApi.masterMuteChange -= this.onMasterMuteChange;
             controlApi.DcnSystemApi.masterVolumeChange -= this.onMasterVolumeChange;
             // removing prio count events
             controlApi.DiscussionApi.ChairmanPriorityListUpdated -= this.onNumberofActivePriosChange;
@@ -340,13 +340,13 @@ namespace DcnApiDemonstrator
         /// The master mute state arrives as OnOffEventArgs, and its OnOff value is logged through
         /// ToString.
         /// </summary>
-        private void onMaterMuteChange(object sender, OnOffEventArgs e)
+        private void onMasterMuteChange(object sender, OnOffEventArgs e)
         {
             // Handling the different thread invocation
             if (this.InvokeRequired)
             {
                 // This handler is queued on the UI thread like the other notification handlers.
-                EventHandler<OnOffEventArgs> handler = new EventHandler<OnOffEventArgs>(onMaterMuteChange);
+                EventHandler<OnOffEventArgs> handler = new EventHandler<OnOffEventArgs>(onMasterMuteChange);
                 this.BeginInvoke(handler, new object[] { sender, e });
                 return;
             }

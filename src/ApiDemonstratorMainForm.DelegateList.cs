@@ -82,7 +82,7 @@ namespace DcnApiDemonstrator
 
         #endregion private auxiliary methods
 
-        #region comman methods for adel
+        #region common methods for delegates
         /// <summary>
         /// Rebuilds the grid from the system. The table is cleared first, so it stays empty when
         /// the system has no delegates, when a call fails, or when an exception is logged.
@@ -112,26 +112,26 @@ namespace DcnApiDemonstrator
                             // the pairing is done by index.
                             if (delegateInfoList.Length == cardIdList.Length)
                             {
-                                for (int delegateCount = 0; delegateCount < delegateInfoList.Length; delegateCount++)
+                                for (int i = 0; i < delegateInfoList.Length; i++)
                                 {
-                                    DataRow delegate1 = DelegateDataset.DelegateDataTable.NewRow();
+                                    DataRow delegateRow = DelegateDataset.DelegateDataTable.NewRow();
 
-                                    delegate1["Id"] = delegateId[delegateCount];
-                                    delegate1["Title"] = delegateInfoList[delegateCount].Title;
-                                    delegate1["DisplayLanguageId"] = delegateInfoList[delegateCount].DisplayLanguageId;
-                                    delegate1["FirstName"] = delegateInfoList[delegateCount].FirstName;
-                                    delegate1["LastName"] = delegateInfoList[delegateCount].LastName;
-                                    delegate1["GroupId"] = delegateInfoList[delegateCount].MeetingGroupId;
-                                    delegate1["MiddleName"] = delegateInfoList[delegateCount].MiddleName;
-                                    delegate1["PinCode"] = delegateInfoList[delegateCount].PinCode;
-                                    delegate1["Country"] = delegateInfoList[delegateCount].Country;
-                                    delegate1["NativeLanguageId"] = delegateInfoList[delegateCount].NativeLanguageId;
-                                    delegate1["SpokenLanguageId"] = delegateInfoList[delegateCount].SpokenLanguageId;
-                                    delegate1["Region"] = delegateInfoList[delegateCount].Region;
-                                    delegate1["CardId"] = cardIdList[delegateCount];
+                                    delegateRow["Id"] = delegateId[i];
+                                    delegateRow["Title"] = delegateInfoList[i].Title;
+                                    delegateRow["DisplayLanguageId"] = delegateInfoList[i].DisplayLanguageId;
+                                    delegateRow["FirstName"] = delegateInfoList[i].FirstName;
+                                    delegateRow["LastName"] = delegateInfoList[i].LastName;
+                                    delegateRow["GroupId"] = delegateInfoList[i].MeetingGroupId;
+                                    delegateRow["MiddleName"] = delegateInfoList[i].MiddleName;
+                                    delegateRow["PinCode"] = delegateInfoList[i].PinCode;
+                                    delegateRow["Country"] = delegateInfoList[i].Country;
+                                    delegateRow["NativeLanguageId"] = delegateInfoList[i].NativeLanguageId;
+                                    delegateRow["SpokenLanguageId"] = delegateInfoList[i].SpokenLanguageId;
+                                    delegateRow["Region"] = delegateInfoList[i].Region;
+                                    delegateRow["CardId"] = cardIdList[i];
 
 
-                                    DelegateDataset.DelegateDataTable.Rows.Add(delegate1);
+                                    DelegateDataset.DelegateDataTable.Rows.Add(delegateRow);
 
                                 }
 
@@ -156,7 +156,7 @@ namespace DcnApiDemonstrator
         }
         #endregion
 
-        #region comman methods for Add Delegates
+        #region common methods for adding delegates
         /// <summary>
         /// Deletes every delegate the system reports, not only the rows shown in the grid.
         /// </summary>
@@ -276,7 +276,7 @@ namespace DcnApiDemonstrator
             }
         }
 
-        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void DelegateDatagridview_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
         }
         /// <summary>
@@ -519,9 +519,9 @@ namespace DcnApiDemonstrator
                                 connection.Open();
                                 string selectString = string.Format("SELECT * FROM [{0}]", "Delegates$");
                                 DelegateDataset.DelegateDataTable.Clear();
-                                OleDbDataAdapter myCommand = new OleDbDataAdapter(selectString, connection);
+                                OleDbDataAdapter adapter = new OleDbDataAdapter(selectString, connection);
 
-                                myCommand.Fill(dataset);
+                                adapter.Fill(dataset);
                             }
                             catch (Exception ex)
                             {
@@ -545,7 +545,7 @@ namespace DcnApiDemonstrator
 
                                     foreach (DataRow receivedDelegate in dataset.Tables[0].Rows)
                                     {
-                                        DataRow delegate1 = DelegateDataset.DelegateDataTable.NewRow();
+                                        DataRow delegateRow = DelegateDataset.DelegateDataTable.NewRow();
                                         // Rows with an empty cell in any numeric column are
                                         // skipped without a log entry. Empty text columns are
                                         // accepted.
@@ -555,20 +555,20 @@ namespace DcnApiDemonstrator
                                             // holding 2.5 becomes 2 and 3.5 becomes 4. A
                                             // non-numeric string throws, which ends the import
                                             // with only the earlier rows loaded.
-                                            delegate1["Id"] = Convert.ToInt32(receivedDelegate["Id"]);
-                                            delegate1["Title"] = Convert.ToString(receivedDelegate["Title"]);
-                                            delegate1["DisplayLanguageId"] = Convert.ToString(receivedDelegate["DisplayLanguageId"]);
-                                            delegate1["FirstName"] = Convert.ToString(receivedDelegate["FirstName"]);
-                                            delegate1["LastName"] = Convert.ToString(receivedDelegate["LastName"]);
-                                            delegate1["GroupId"] = Convert.ToInt32(receivedDelegate["GroupId"]);
-                                            delegate1["MiddleName"] = Convert.ToString(receivedDelegate["MiddleName"]);
-                                            delegate1["PinCode"] = Convert.ToInt32(receivedDelegate["PinCode"]);
-                                            delegate1["Country"] = Convert.ToString(receivedDelegate["Country"]);
-                                            delegate1["NativeLanguageId"] = Convert.ToInt32(receivedDelegate["NativeLanguageId"]);
-                                            delegate1["SpokenLanguageId"] = Convert.ToInt32(receivedDelegate["SpokenLanguageId"]);
-                                            delegate1["Region"] = Convert.ToString(receivedDelegate["Region"]);
-                                            delegate1["CardId"] = Convert.ToInt32(receivedDelegate["CardId"]);
-                                            DelegateDataset.DelegateDataTable.Rows.Add(delegate1);
+                                            delegateRow["Id"] = Convert.ToInt32(receivedDelegate["Id"]);
+                                            delegateRow["Title"] = Convert.ToString(receivedDelegate["Title"]);
+                                            delegateRow["DisplayLanguageId"] = Convert.ToString(receivedDelegate["DisplayLanguageId"]);
+                                            delegateRow["FirstName"] = Convert.ToString(receivedDelegate["FirstName"]);
+                                            delegateRow["LastName"] = Convert.ToString(receivedDelegate["LastName"]);
+                                            delegateRow["GroupId"] = Convert.ToInt32(receivedDelegate["GroupId"]);
+                                            delegateRow["MiddleName"] = Convert.ToString(receivedDelegate["MiddleName"]);
+                                            delegateRow["PinCode"] = Convert.ToInt32(receivedDelegate["PinCode"]);
+                                            delegateRow["Country"] = Convert.ToString(receivedDelegate["Country"]);
+                                            delegateRow["NativeLanguageId"] = Convert.ToInt32(receivedDelegate["NativeLanguageId"]);
+                                            delegateRow["SpokenLanguageId"] = Convert.ToInt32(receivedDelegate["SpokenLanguageId"]);
+                                            delegateRow["Region"] = Convert.ToString(receivedDelegate["Region"]);
+                                            delegateRow["CardId"] = Convert.ToInt32(receivedDelegate["CardId"]);
+                                            DelegateDataset.DelegateDataTable.Rows.Add(delegateRow);
                                         }
                                     }
 
@@ -596,7 +596,7 @@ namespace DcnApiDemonstrator
         /// Logging the error here stops the DataGridView from showing its default error dialog for
         /// a value that does not fit the column.
         /// </summary>
-        private void dataGridView1_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
+        private void DelegateDatagridview_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
         {
             try
             {

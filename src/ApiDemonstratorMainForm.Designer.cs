@@ -1922,7 +1922,7 @@ namespace DcnApiDemonstrator
             this.tableLayoutPanel2.SetColumnSpan(this.btnStartAdhocVoting, 2);
             this.btnStartAdhocVoting.Name = "btnStartAdhocVoting";
             this.btnStartAdhocVoting.UseVisualStyleBackColor = true;
-            this.btnStartAdhocVoting.Click += new System.EventHandler(this.btnStartAdhocVoting_Click_1);
+            this.btnStartAdhocVoting.Click += new System.EventHandler(this.btnStartAdhocVoting_Click);
             // 
             // comboBoxAnswerSet
             // 
@@ -2186,8 +2186,8 @@ namespace DcnApiDemonstrator
             resources.ApplyResources(this.DelegateDatagridview, "DelegateDatagridview");
             this.DelegateDatagridview.MultiSelect = false;
             this.DelegateDatagridview.Name = "DelegateDatagridview";
-            this.DelegateDatagridview.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
-            this.DelegateDatagridview.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView1_DataError);
+            this.DelegateDatagridview.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DelegateDatagridview_CellFormatting);
+            this.DelegateDatagridview.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DelegateDatagridview_DataError);
             // 
             // idDataGridViewTextBoxColumn
             // 

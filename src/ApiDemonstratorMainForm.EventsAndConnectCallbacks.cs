@@ -235,12 +235,12 @@ namespace DcnApiDemonstrator
         /// </summary>
         /// <param name="sender">The parameter is not used.</param>
         /// <param name="e">The parameter is not used.</param>
-        private void OnResposneRequestListUpdated(object sender, EventArgs e)
+        private void OnResponseRequestListUpdated(object sender, EventArgs e)
         {
             if (InvokeRequired)
             {
                 // Call this same method, but make sure it is using the UI thread to do stuff.
-                BeginInvoke(new EventHandler(OnResposneRequestListUpdated), new[] { sender, e });
+                BeginInvoke(new EventHandler(OnResponseRequestListUpdated), new[] { sender, e });
             }
             else
             {

@@ -56,7 +56,7 @@ namespace DcnApiDemonstrator
 
             controlApi.DiscussionApi.SpeakersListUpdated += OnSpeakerListUpdated;
             controlApi.DiscussionApi.RequestToSpeakListUpdated += OnRequestListUpdated;
-            controlApi.DiscussionApi.RequestToRespondListUpdated += OnResposneRequestListUpdated;
+            controlApi.DiscussionApi.RequestToRespondListUpdated += OnResponseRequestListUpdated;
             controlApi.DiscussionApi.RespondListUpdated += OnRespondListUpdated;
             controlApi.DiscussionApi.NotebookersListUpdated += OnNotebookerListUpdated;
             controlApi.DiscussionApi.GroupSpeechTimeUpdated += OnGroupSpeechTimeUpdated;
@@ -92,7 +92,7 @@ namespace DcnApiDemonstrator
             controlApi.VoteApi.VotingRejected += OnVotingRejected;
             controlApi.VoteApi.VotingQuorumUpdated += OnVotingQuorumUpdated;
 
-            controlApi.DcnSystemApi.masterMuteChange += onMaterMuteChange;
+            controlApi.DcnSystemApi.masterMuteChange += onMasterMuteChange;
             controlApi.DcnSystemApi.masterVolumeChange += onMasterVolumeChange;
             controlApi.DiscussionApi.ChairmanPriorityListUpdated += onNumberofActivePriosChange;
             configApi.SeatDataApi.SeatUpdate += onSeatUpdate;

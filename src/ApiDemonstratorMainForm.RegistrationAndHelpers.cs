@@ -36,14 +36,14 @@ namespace DcnApiDemonstrator
                     // can fill in only the participant id, only the seat id, or both.
                     int participantId = -1;
                     int seatId = -1;
-                    bool t = true;
-                    // The call runs only when at least one id was typed. With both boxes empty, t
-                    // becomes false and nothing is sent or logged.
+                    bool idsAreValid = true;
+                    // The call runs only when at least one id was typed. With both boxes empty,
+                    // idsAreValid becomes false and nothing is sent or logged.
                     if (txtbxParticipantId.Text.Length > 0 || txtbxSeatid.Text.Length > 0)
                     {
                         if (txtbxParticipantId.Text.Length > 0)
                         {
-                            t = CheckAndConvertStringValueToInt(txtbxParticipantId.Text, out participantId);
+                            idsAreValid = CheckAndConvertStringValueToInt(txtbxParticipantId.Text, out participantId);
                         }
 
                         if (txtbxSeatid.Text.Length > 0)
@@ -52,16 +52,16 @@ namespace DcnApiDemonstrator
                             // For example, participant "12" with seat "x" gives true & false =
                             // false. A failed parse also leaves that id at 0, but the call is
                             // skipped anyway.
-                            t &= CheckAndConvertStringValueToInt(txtbxSeatid.Text, out seatId);
+                            idsAreValid &= CheckAndConvertStringValueToInt(txtbxSeatid.Text, out seatId);
                         }
                     }
                     else
                     {
-                        t = false;
+                        idsAreValid = false;
                     }
 
                     // A parse failure gives no feedback line; the click simply does nothing.
-                    if (t)
+                    if (idsAreValid)
                     {
                         // The checkbox state is passed as the third argument, and the shown code
                         // never reads it anywhere else.
@@ -159,12 +159,12 @@ namespace DcnApiDemonstrator
                 if (configApi != null)
                 {
                     API_ERROR result = UnknownApiError;
-                    int newMeetingGroupIId = -1;
+                    int newMeetingGroupId = -1;
                     // The new group id comes back through the ref argument. It stays -1 unless the
                     // API writes it, so both lines are logged even when the call fails.
-                    result = configApi.MeetingGroupApi.AddMeetingGroup(ref newMeetingGroupIId);
+                    result = configApi.MeetingGroupApi.AddMeetingGroup(ref newMeetingGroupId);
                     LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
-                    LogFeedback(apiNameAndInterface + " New meeting Group id =" + newMeetingGroupIId);
+                    LogFeedback(apiNameAndInterface + " New meeting Group id =" + newMeetingGroupId);
                 }
             }
             catch (Exception exception)
@@ -324,11 +324,11 @@ namespace DcnApiDemonstrator
                     API_ERROR result = UnknownApiError;
                     if (txtStationSeatId.Text.Length > 0 && txtStationMicModeType.Text.Length > 0)
                     {
-                        ISeatDataApi stationId = configApi.SeatDataApi;
+                        ISeatDataApi seatDataApi = configApi.SeatDataApi;
                         // The number typed for the mode is cast straight to
                         // MicrophoneActivationMode. A number with no matching named member still
                         // converts, and the API receives it as it is.
-                        result = stationId.UpdateNotebooker(System.Convert.ToInt32(txtStationSeatId.Text), (MicrophoneActivationMode)System.Convert.ToInt32(txtStationMicModeType.Text));
+                        result = seatDataApi.UpdateNotebooker(System.Convert.ToInt32(txtStationSeatId.Text), (MicrophoneActivationMode)System.Convert.ToInt32(txtStationMicModeType.Text));
                         LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
                     }
                 }

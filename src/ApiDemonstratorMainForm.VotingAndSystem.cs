@@ -46,11 +46,11 @@ namespace DcnApiDemonstrator
                             // The prefix is written on its own line first, and the joined seat
                             // statuses are appended to that same line of the feedback box.
                             LogFeedbackInSameLine(strMethodExecuted);
-                            for (int microphoneStatus = 0; microphoneStatus < arrSeatMicrophoneStatus.Length; microphoneStatus++)
+                            for (int i = 0; i < arrSeatMicrophoneStatus.Length; i++)
                             {
                                 // Each status is followed by a comma, so three seats give "a,b,c,"
                                 // before the trailing comma is removed below.
-                                strMicrophoneStatus.Append(arrSeatMicrophoneStatus[microphoneStatus].ToString() + ",");
+                                strMicrophoneStatus.Append(arrSeatMicrophoneStatus[i].ToString() + ",");
                             }
                             // This is safe only because the array holds at least one element here,
                             // so the builder holds at least one character. On an empty builder,
@@ -134,9 +134,9 @@ namespace DcnApiDemonstrator
                         if (votingIds.Length > 0)
                         {                            
                             LogFeedbackInSameLine(strMethodExecuted + "Voting Ids" + Properties.Resources.Comma);
-                            for (int votingId = 0; votingId < votingIds.Length; votingId++)
+                            for (int i = 0; i < votingIds.Length; i++)
                             {
-                                strVotingId.Append(votingIds[votingId].ToString() + ",");
+                                strVotingId.Append(votingIds[i].ToString() + ",");
                             }
                             // The check above guarantees at least one id, so there is always a
                             // trailing comma to remove.
@@ -190,7 +190,7 @@ namespace DcnApiDemonstrator
             }
         }
 
-        private void btnStartAdhocVoting_Click_1(object sender, EventArgs e)
+        private void btnStartAdhocVoting_Click(object sender, EventArgs e)
         {
             string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
                 Properties.Resources.Comma + "StartAdhocVoting" + Properties.Resources.Comma;
@@ -201,28 +201,28 @@ namespace DcnApiDemonstrator
                 {
                     // Both values start at 0, so when a combo box holds text that does not parse,
                     // 0 is used; the conversion results are not checked here.
-                    int comboBoxVotingTemplateText, comboBoxAnswerSetText;
-                    comboBoxVotingTemplateText = comboBoxAnswerSetText = 0;
-                    CheckAndConvertStringValueToInt(comboBoxAnswerSet.Text, out comboBoxAnswerSetText);
+                    int votingTemplateId, answerSet;
+                    votingTemplateId = answerSet = 0;
+                    CheckAndConvertStringValueToInt(comboBoxAnswerSet.Text, out answerSet);
                     // When the "-" entry is selected, the template id is expected to come out as 0
                     // through the failed conversion above.
-                    CheckAndConvertStringValueToInt(comboBoxVotingTemplate.Text, out comboBoxVotingTemplateText);
+                    CheckAndConvertStringValueToInt(comboBoxVotingTemplate.Text, out votingTemplateId);
 
 
                     //Start Adhoc voting
 
-                    ADHOC_VOTING_SETTINGS advocVotingSettings = new ADHOC_VOTING_SETTINGS();
-                    advocVotingSettings.VotingName = textBoxAdhocVotingName.Text;
-                    advocVotingSettings.VotingNumber = textBoxAdhocVotingNumber.Text;
-                    advocVotingSettings.Subject = textBoxAdhocVotingSubject.Text;
+                    ADHOC_VOTING_SETTINGS adhocVotingSettings = new ADHOC_VOTING_SETTINGS();
+                    adhocVotingSettings.VotingName = textBoxAdhocVotingName.Text;
+                    adhocVotingSettings.VotingNumber = textBoxAdhocVotingNumber.Text;
+                    adhocVotingSettings.Subject = textBoxAdhocVotingSubject.Text;
                     // The answer-set index is cast straight to the enum. A number with no matching
                     // member is passed on unchanged, and the API decides whether it is accepted.
-                    advocVotingSettings.AnswerSet = (VotingAnswerSetType)comboBoxAnswerSetText;
-                    advocVotingSettings.VotingTemplateId = comboBoxVotingTemplateText;
+                    adhocVotingSettings.AnswerSet = (VotingAnswerSetType)answerSet;
+                    adhocVotingSettings.VotingTemplateId = votingTemplateId;
 
                     // Name, number and subject are passed exactly as typed, including empty
                     // strings; this handler validates none of them.
-                    API_ERROR apiError = controlApi.VoteApi.StartAdhocVoting(advocVotingSettings);
+                    API_ERROR apiError = controlApi.VoteApi.StartAdhocVoting(adhocVotingSettings);
 
                     if (apiError == API_ERROR.API_ERROR_OK)
                     {
@@ -296,12 +296,12 @@ namespace DcnApiDemonstrator
                                 // the log shows exactly what the operator typed.
                                 textBoxFeedback.AppendText(textBoxVoteTemplateIds.Text + ",");
 
-                                for (int voteTemplateId = 0; voteTemplateId < voteTemplateIds.Length; voteTemplateId++)
+                                for (int i = 0; i < voteTemplateIds.Length; i++)
                                 {
                                     // When fewer entries come back than were requested, or none at
                                     // all, indexing throws and the catch logs the exception
                                     // message.
-                                    strVotingTemplateInfo.Append(arrVoteTemplateInfo[voteTemplateId].ToString() + ",");
+                                    strVotingTemplateInfo.Append(arrVoteTemplateInfo[i].ToString() + ",");
                                 }
                                 strVotingTemplateInfo.Remove(strVotingTemplateInfo.Length - 1, 1);
                                 textBoxFeedback.AppendText(" Vote Templates, " + strVotingTemplateInfo.ToString() + "\r\n\r\n");
@@ -346,9 +346,9 @@ namespace DcnApiDemonstrator
                             {                                
                                 LogFeedbackInSameLine(strMethodExecuted + "voteIds" + Properties.Resources.Comma);
                                 textBoxFeedback.AppendText(textBoxVoteId.Text + ",");
-                                for (int voteId = 0; voteId < voteIds.Length; voteId++)
+                                for (int i = 0; i < voteIds.Length; i++)
                                 {
-                                    strVoteInfo.Append(arrVoteInfo[voteId].ToString() + ",");
+                                    strVoteInfo.Append(arrVoteInfo[i].ToString() + ",");
                                 }
                                 strVoteInfo.Remove(strVoteInfo.Length - 1, 1);
                                 textBoxFeedback.AppendText(" Vote Info, " + strVoteInfo.ToString() + "\r\n\r\n");
@@ -403,9 +403,9 @@ namespace DcnApiDemonstrator
                             // first, or the ids would be printed twice.
                             strVotingTemplateInfo.Clear();
 
-                            for (int voteTemplateId = 0; voteTemplateId < arrVoteTemplateInfo.Length; voteTemplateId++)
+                            for (int i = 0; i < arrVoteTemplateInfo.Length; i++)
                             {
-                                strVotingTemplateInfo.Append(arrVoteTemplateInfo[voteTemplateId].ToString() + ",");
+                                strVotingTemplateInfo.Append(arrVoteTemplateInfo[i].ToString() + ",");
                             }
                             strVotingTemplateInfo.Remove(strVotingTemplateInfo.Length - 1, 1);
                             textBoxFeedback.AppendText(" Vote Templates, " + strVotingTemplateInfo.ToString() + "\r\n\r\n");
@@ -458,9 +458,9 @@ namespace DcnApiDemonstrator
                                 textBoxFeedback.AppendText(strVoteScriptInfo.ToString() + ",");
                                 strVoteScriptInfo.Clear();
 
-                                for (int voteId = 0; voteId < arrVoteInfo.Length; voteId++)
+                                for (int i = 0; i < arrVoteInfo.Length; i++)
                                 {
-                                    strVoteScriptInfo.Append(arrVoteInfo[voteId].ToString() + ",");
+                                    strVoteScriptInfo.Append(arrVoteInfo[i].ToString() + ",");
                                 }
                                 strVoteScriptInfo.Remove(strVoteScriptInfo.Length - 1, 1);
                                 textBoxFeedback.AppendText(" Vote Info, " + strVoteScriptInfo.ToString() + "\r\n\r\n");
