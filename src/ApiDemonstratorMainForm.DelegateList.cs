@@ -36,9 +36,7 @@ namespace DcnApiDemonstrator
             discussionValue.AmbientMicrophone = chkBoxAmbientMicroControl.Checked;
             discussionValue.CancelAllSpeakersAndRequests = chkBoxCancelAllOnChairmanPriority.Checked;
 
-            int microControlMode = int.Parse(txtBoxMicroControlMode.Text);
-
-            discussionValue.MicControlMode = microControlMode;
+            discussionValue.MicControlMode = int.Parse(txtBoxMicroControlMode.Text);
 
             discussionInfo = discussionValue;
         }
@@ -331,7 +329,7 @@ namespace DcnApiDemonstrator
                         if (status == API_ERROR.API_DONE)
                         {
                             LogFeedback(string.Format("updated {0} delegates !", dataToBeUpdated.Count));
-                            if (status == API_ERROR.API_DONE && newCardId.ToArray().Length > 0 && dataToBeUpdated.Count > 0 && newCardId.ToArray().Length == newDelegateId.Count)
+                            if (status == API_ERROR.API_DONE && newCardId.Count > 0 && dataToBeUpdated.Count > 0 && newCardId.Count == newDelegateId.Count)
                             {
 
                                 // Cards are assigned only after the update succeeded. A failed
@@ -347,7 +345,7 @@ namespace DcnApiDemonstrator
                             }
                             else
                             {
-                                LogFeedback(string.Format("The number of cards {0} and delegates {1} do not match!", newCardId.ToArray().Length, newDelegateId.Count));
+                                LogFeedback(string.Format("The number of cards {0} and delegates {1} do not match!", newCardId.Count, newDelegateId.Count));
 
                             }
                         }
@@ -428,7 +426,7 @@ namespace DcnApiDemonstrator
                                     LogFeedback(string.Format("stored  {0} delegates !", dataToBeAppended.Count));
                                     // Cards are assigned only when one id came back per card;
                                     // otherwise the delegates stay stored without cards.
-                                    if (newCardId.ToArray().Length > 0 && dataToBeAppended.Count > 0 && newCardId.ToArray().Length == newDelegateId.Length)
+                                    if (newCardId.Count > 0 && dataToBeAppended.Count > 0 && newCardId.Count == newDelegateId.Length)
                                     {
 
                                         status = configApi.DelegateApi.AssignDelegateIdCards(newDelegateId, newCardId.ToArray());
@@ -443,7 +441,7 @@ namespace DcnApiDemonstrator
                                     else
                                     {
 
-                                        LogFeedback(string.Format("The number of cards {0} and delegates {1} do not match!", newCardId.ToArray().Length, newDelegateId.Length));
+                                        LogFeedback(string.Format("The number of cards {0} and delegates {1} do not match!", newCardId.Count, newDelegateId.Length));
                                     }
                                 }
                                 else

@@ -813,13 +813,11 @@ namespace DcnApiDemonstrator
             // This starts at 0 but is passed on only after a successful conversion, so 0 is never
             // sent by default.
             int votingId = 0;
+            // The same input rule as SelectVote: empty or non-numeric input silently does
+            // nothing. Any feedback comes from StartVoting.
+            if (textBoxVotingId.Text.Length > 0 && CheckAndConvertStringValueToInt(textBoxVotingId.Text, out votingId))
             {
-                // The same input rule as SelectVote: empty or non-numeric input silently does
-                // nothing. Any feedback comes from StartVoting.
-                if (textBoxVotingId.Text.Length > 0 && CheckAndConvertStringValueToInt(textBoxVotingId.Text, out votingId))
-                {
-                    StartVoting(votingId);
-                }
+                StartVoting(votingId);
             }
         }
 

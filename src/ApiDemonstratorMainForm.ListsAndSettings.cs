@@ -693,10 +693,7 @@ namespace DcnApiDemonstrator
                 if (controlApi != null)
                 {
                     int meetingId=0;
-                    // Starts at a value that differs from API_SUCCESS. The call on the next line
-                    // always overwrites it.
-                    API_ERROR result = UnknownApiError;
-                    result = controlApi.MeetingApi.RetrieveActiveMeetingId(ref meetingId);
+                    API_ERROR result = controlApi.MeetingApi.RetrieveActiveMeetingId(ref meetingId);
                     if (result == API_ERROR.API_SUCCESS)
                     {
                         LogFeedback(logHeader + apiErrorString + result.ToString());
@@ -730,10 +727,7 @@ namespace DcnApiDemonstrator
                 if (controlApi != null)
                 {
                     int sessionId = 0;
-                    // Starts at a value that differs from API_SUCCESS. The call on the next line
-                    // always overwrites it.
-                    API_ERROR result = UnknownApiError;
-                    result = controlApi.MeetingApi.RetrieveActiveSessionId(ref sessionId);
+                    API_ERROR result = controlApi.MeetingApi.RetrieveActiveSessionId(ref sessionId);
                     if (result == API_ERROR.API_SUCCESS)
                     {
                         LogFeedback(logHeader + apiErrorString + result.ToString());

@@ -112,9 +112,7 @@ namespace DcnApiDemonstrator
                     int[] meetingIds = null;
                     MEETING_INFO[] meetingInfoList = null;
 
-                    API_ERROR error = UnknownApiError;
-                    // The placeholder error is replaced straight away by the call's return value.
-                    error = configApi.MeetingApi.RetrieveMeetings(ref meetingIds, ref meetingInfoList);
+                    API_ERROR error = configApi.MeetingApi.RetrieveMeetings(ref meetingIds, ref meetingInfoList);
                     if (error == API_ERROR.API_SUCCESS)
                     {
                         StringBuilder meetingInfoString = new StringBuilder();

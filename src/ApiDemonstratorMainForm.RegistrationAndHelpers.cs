@@ -158,11 +158,10 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = UnknownApiError;
                     int newMeetingGroupId = -1;
                     // The new group id comes back through the ref argument. It stays -1 unless the
                     // API writes it, so both lines are logged even when the call fails.
-                    result = configApi.MeetingGroupApi.AddMeetingGroup(ref newMeetingGroupId);
+                    API_ERROR result = configApi.MeetingGroupApi.AddMeetingGroup(ref newMeetingGroupId);
                     LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
                     LogFeedback(apiNameAndInterface + " New meeting Group id =" + newMeetingGroupId);
                 }
@@ -255,8 +254,6 @@ namespace DcnApiDemonstrator
                     API_ERROR result = UnknownApiError;
                     if (txtDelegateSessionId.Text.Length > 0 && txtDelegateAPIDelegateId.Text.Length > 0)
                     {
-                        IDelegateDataApi delegateDataApi = configApi.DelegateApi;
-
                         PARTICIPATION_INFO[] particInfoArr = null;
                         PARTICIPATION_INFO particInfo = new PARTICIPATION_INFO();
                         particInfo.AssignedSeatId = System.Convert.ToInt32(txtDelegateSessionId.Text);
@@ -346,11 +343,10 @@ namespace DcnApiDemonstrator
             {
                 if (configApi != null)
                 {
-                    API_ERROR result = UnknownApiError;
                     // Both values start at 0. They are logged only when the call returns
                     // API_NO_ERROR, so values the API may have left untouched are never shown.
                     int cardCode = 0, delegateId = 0;
-                    result = configApi.DelegateApi.ReadCard(ref cardCode, ref delegateId);
+                    API_ERROR result = configApi.DelegateApi.ReadCard(ref cardCode, ref delegateId);
                     LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
                     if (result == API_ERROR.API_NO_ERROR)
                     {
@@ -424,8 +420,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = UnknownApiError;
-                    result = controlApi.VoteApi.StartVotingById(votingId);
+                    API_ERROR result = controlApi.VoteApi.StartVotingById(votingId);
                     if (result == API_ERROR.API_NO_ERROR)
                     {
                         LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
@@ -449,8 +444,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = UnknownApiError;
-                    result = controlApi.VoteApi.StopVoting();
+                    API_ERROR result = controlApi.VoteApi.StopVoting();
                     if (result == API_ERROR.API_NO_ERROR)
                     {
                         LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
@@ -474,8 +468,7 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = UnknownApiError;
-                    result = controlApi.VoteApi.HoldVoting();
+                    API_ERROR result = controlApi.VoteApi.HoldVoting();
                     if (result == API_ERROR.API_NO_ERROR)
                     {
                         LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());
@@ -499,9 +492,8 @@ namespace DcnApiDemonstrator
             {
                 if (controlApi != null)
                 {
-                    API_ERROR result = UnknownApiError;
                     // The resume action maps to ContinueVoting on the vote API.
-                    result = controlApi.VoteApi.ContinueVoting();
+                    API_ERROR result = controlApi.VoteApi.ContinueVoting();
                     if (result == API_ERROR.API_NO_ERROR)
                     {
                         LogFeedback(apiNameAndInterface + apiErrorString + result.ToString());

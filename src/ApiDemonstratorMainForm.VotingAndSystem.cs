@@ -22,18 +22,15 @@ namespace DcnApiDemonstrator
             // The log prefix is built up front so that every branch, including the catch, tags its
             // line with the same interface, sub-API and method name, separated by the Comma
             // resource.
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DiscussionApiInterface +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DiscussionApiInterface +
                 Properties.Resources.Comma + "RetrieveMicrophoneStatus" + Properties.Resources.Comma;
 
             try
             {
                 if (controlApi != null)
                 {
-                    // FAILED is only a placeholder; the call below always overwrites it before the
-                    // result is read.
-                    API_ERROR apiError = API_ERROR.API_ERROR_FAILED;
                     SEAT_MICROPHONE_STATUS[] arrSeatMicrophoneStatus;
-                    apiError = controlApi.DiscussionApi.RetrieveMicrophoneStatus(out arrSeatMicrophoneStatus);
+                    API_ERROR apiError = controlApi.DiscussionApi.RetrieveMicrophoneStatus(out arrSeatMicrophoneStatus);
 
                     if (apiError == API_ERROR.API_ERROR_OK)
                     {
@@ -78,7 +75,7 @@ namespace DcnApiDemonstrator
 
         private void btnRetrieveActiveVoting_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
                 Properties.Resources.Comma + "RetrieveActiveVotingId" + Properties.Resources.Comma;
 
             try
@@ -114,7 +111,7 @@ namespace DcnApiDemonstrator
 
         private void btnRetrieveVotingsForActiveSession_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
                 Properties.Resources.Comma + "RetrieveVotingsForActiveSession" + Properties.Resources.Comma;
             try
             {
@@ -158,7 +155,7 @@ namespace DcnApiDemonstrator
 
         private void btnCopyVoting_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
                 Properties.Resources.Comma + "CopyVotingById" + Properties.Resources.Comma;
 
             try
@@ -192,7 +189,7 @@ namespace DcnApiDemonstrator
 
         private void btnStartAdhocVoting_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
                 Properties.Resources.Comma + "StartAdhocVoting" + Properties.Resources.Comma;
 
             try
@@ -242,7 +239,7 @@ namespace DcnApiDemonstrator
 
         private void btnSummon_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.VoteApiInterface +
                 Properties.Resources.Comma + "SummonVoting" + Properties.Resources.Comma;
 
             try
@@ -268,7 +265,7 @@ namespace DcnApiDemonstrator
 
         private void btnRetrieveVoteTemplatesById_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
                 Properties.Resources.Comma + "RetrieveVoteTemplatesById" + Properties.Resources.Comma;
 
             try
@@ -324,7 +321,7 @@ namespace DcnApiDemonstrator
 
         private void btnRetrieveVotesById_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
                 Properties.Resources.Comma + "RetrieveVotesById" + Properties.Resources.Comma;
 
             try
@@ -369,7 +366,7 @@ namespace DcnApiDemonstrator
 
         private void btnRetrieveVoteTemplates_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
                 Properties.Resources.Comma + "RetrieveVoteTemplates" + Properties.Resources.Comma;
 
             try
@@ -425,7 +422,7 @@ namespace DcnApiDemonstrator
 
         private void btnRetrieveVotingScript_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
                 Properties.Resources.Comma + "RetrieveVotingScript" + Properties.Resources.Comma;
             try
             {
@@ -481,7 +478,7 @@ namespace DcnApiDemonstrator
 
         private void btnDeleteVotes_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.VoteDataApiInterface +
                 Properties.Resources.Comma + "DeleteVotes" + Properties.Resources.Comma;
             try
             {
@@ -551,7 +548,7 @@ namespace DcnApiDemonstrator
 
         private void btnCancelSpeaking_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DiscussionApiInterface +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DiscussionApiInterface +
                 Properties.Resources.Comma + "CancelSpeaking" + Properties.Resources.Comma;
 
             try
@@ -606,7 +603,7 @@ namespace DcnApiDemonstrator
 
         private void btnCopySession_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.MeetingDataApiInterface +
+            string strMethodExecuted = Properties.Resources.ConfigApiInterface + Properties.Resources.Comma + Properties.Resources.MeetingDataApiInterface +
                 Properties.Resources.Comma + "CopySession" + Properties.Resources.Comma;
 
             try
@@ -645,7 +642,7 @@ namespace DcnApiDemonstrator
 
         private void btnGetMasterVolume_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController +
                 Properties.Resources.Comma + "GetMasterVolume" + Properties.Resources.Comma;
             try
             {
@@ -675,7 +672,7 @@ namespace DcnApiDemonstrator
 
         private void btnSetMasterVolume_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController +
                 Properties.Resources.Comma + "SetMasterVolume" + Properties.Resources.Comma;
             try
             {
@@ -714,7 +711,7 @@ namespace DcnApiDemonstrator
 
         private void btnGetMasterMute_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController +
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController +
                 Properties.Resources.Comma + "GetMasterMute" + Properties.Resources.Comma;
             try
             {
@@ -743,7 +740,7 @@ namespace DcnApiDemonstrator
 
         private void btnSetMasterMute_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController
                 + Properties.Resources.Comma + "SetMasterMute" + Properties.Resources.Comma;
             try
             {
@@ -777,7 +774,7 @@ namespace DcnApiDemonstrator
 
         private void btnNrOfActivePrios_Click(object sender, EventArgs e)
         {
-            string strMethodExecuted = "" + Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController
+            string strMethodExecuted = Properties.Resources.ControlApiInterface + Properties.Resources.Comma + Properties.Resources.DcnSystemApiController
                  + Properties.Resources.Comma + "GetNumberofPriosActive" + Properties.Resources.Comma;
             try
             {
