@@ -113,10 +113,9 @@ namespace DcnApiDemonstrator
             // notification could otherwise write into a disposed control.
             DelegateDataset.Dispose();
             DelegateDatagridview.Dispose();
-                       // The API objects are disposed after TerminateApiConnection, so their
-                       // threads are stopped and the server connection is closed before their
-                       // resources are released.
-                       configApi.Dispose();
+            // The API objects are disposed after TerminateApiConnection, so their threads are
+            // stopped and the server connection is closed before their resources are released.
+            configApi.Dispose();
             controlApi.Dispose();
             // Setting the fields to null makes the null checks in TerminateApiConnection skip
             // these objects if it is reached again.

@@ -20,7 +20,7 @@ namespace DcnApiDemonstrator
     {
         #region Constructor
 
-               #endregion
+        #endregion
 
         #region Public Methods
 

@@ -5,8 +5,8 @@ using Xunit;
 namespace DcnApiDemonstrator.Tests
 {
     /// <summary>
-    /// J4 to J9, the configuration side: meetings and sessions, delegate registration and cards,
-    /// meeting groups, the web streaming licence, the voting configuration and the notebooker
+    /// The configuration side: meetings and sessions, delegate registration and cards, meeting
+    /// groups, the web streaming licence, the voting configuration and the notebooker
     /// seats.
     /// </summary>
     public class ConfigurationTests
@@ -15,7 +15,7 @@ namespace DcnApiDemonstrator.Tests
         private static readonly string Failed = "Error_Text." + API_ERROR.API_ERROR_FAILED;
 
         [Fact]
-        public void J4_CopiedMeetingAndSessionAreListedWithTheirNewTitles()
+        public void CopiedMeetingAndSessionAreListedWithTheirNewTitles()
         {
             FormDriver.Run(driver =>
             {
@@ -41,7 +41,7 @@ namespace DcnApiDemonstrator.Tests
         }
 
         [Fact]
-        public void J5_RegistrationsSeatsRequestsAndCardsFollowTheCalls()
+        public void RegistrationsSeatsRequestsAndCardsFollowTheCalls()
         {
             FormDriver.Run(driver =>
             {
@@ -67,7 +67,7 @@ namespace DcnApiDemonstrator.Tests
         }
 
         [Fact]
-        public void J6_AddedMeetingGroupIsRenamedAndListed()
+        public void AddedMeetingGroupIsRenamedAndListed()
         {
             FormDriver.Run(driver =>
             {
@@ -87,7 +87,7 @@ namespace DcnApiDemonstrator.Tests
         }
 
         [Fact]
-        public void J7_WebStreamingLicenceIsReportedUnlicensed()
+        public void WebStreamingLicenceIsReportedUnlicensed()
         {
             FormDriver.Run(driver =>
             {
@@ -100,7 +100,7 @@ namespace DcnApiDemonstrator.Tests
         }
 
         [Fact]
-        public void J8_VotingConfigurationListsCopiesAndDeletes()
+        public void VotingConfigurationListsCopiesAndDeletes()
         {
             FormDriver.Run(driver =>
             {
@@ -125,7 +125,7 @@ namespace DcnApiDemonstrator.Tests
         }
 
         [Fact]
-        public void J9_NotebookerModeIsSetAndClearedPerSeat()
+        public void NotebookerModeIsSetAndClearedPerSeat()
         {
             FormDriver.Run(driver =>
             {

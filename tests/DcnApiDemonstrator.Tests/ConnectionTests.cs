@@ -9,7 +9,7 @@ using Xunit;
 namespace DcnApiDemonstrator.Tests
 {
     /// <summary>
-    /// J1, J2 and J17: start, connect, disconnect and close.
+    /// Start, connect, disconnect and close.
     /// </summary>
     public class ConnectionTests
     {

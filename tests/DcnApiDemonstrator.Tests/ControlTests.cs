@@ -7,8 +7,8 @@ using Xunit;
 namespace DcnApiDemonstrator.Tests
 {
     /// <summary>
-    /// J3 notifications, J10 meeting control, J13 discussion settings, J14 voting control and J15
-    /// system control, with their error paths.
+    /// Notifications, meeting control, discussion settings, voting control and system control, with
+    /// their error paths.
     /// </summary>
     public class ControlTests
     {

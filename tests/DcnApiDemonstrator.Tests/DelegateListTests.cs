@@ -12,7 +12,7 @@ using Xunit;
 namespace DcnApiDemonstrator.Tests
 {
     /// <summary>
-    /// J16: the delegate list on the "Example" tab: the grid filled from the system, append,
+    /// The delegate list on the "Example" tab: the grid filled from the system, append,
     /// update, remove all, export to an Excel file and import from one.
     /// </summary>
     public class DelegateListTests

@@ -4,7 +4,7 @@ using Xunit;
 namespace DcnApiDemonstrator.Tests
 {
     /// <summary>
-    /// J11 discussion control and J12 discussion lists, with the discussion rules and their error
+    /// Discussion control and discussion lists, with the discussion rules and their error
     /// paths. Meeting 1 seats delegates 1, 2, 3 and 4 at seats 1, 2, 3 and 7; seat 5 is free.
     /// </summary>
     public class DiscussionTests
